@@ -1,0 +1,29 @@
+using FairyGUI;
+using FairyGUI.Utils;
+
+namespace NewLevelMain
+{
+    /// <summary>
+    /// Binds WatchADButton2, which is used on the LovePlus dialog.
+    /// </summary>
+    public class UI_WatchADButton2 : GButton
+    {
+        public Controller m_button;
+        public GImage m_n0;
+        public const string URL = "ui://ik71r4od1023m2d";
+
+        public static UI_WatchADButton2 CreateInstance()
+        {
+            return (UI_WatchADButton2)UIPackage.CreateObject("NewLevelMain", "WatchADButton2");
+        }
+
+        public override void ConstructFromXML(XML xml)
+        {
+            base.ConstructFromXML(xml);
+
+            // Indices must match the editor layout.
+            m_button = GetControllerAt(0);
+            m_n0 = (GImage)GetChildAt(0);
+        }
+    }
+}
