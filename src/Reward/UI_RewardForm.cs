@@ -112,7 +112,7 @@ namespace Reward
                 m_Lose.GetChild("AgainButton").onClick.Add(ADagainRewardRequest);
                 m_Lose.GetChild("GiveUpReward").onClick.Add(() =>
                 {
-                    RemoveUI();
+                    this.RemoveUI();
                     UI_Currency.instance.visible = true;
                     soundController.instance.PlayingSound("Click");
                 });
@@ -133,7 +133,7 @@ namespace Reward
                     // The plain win gives 1 heart. The ad path in ADSixTimeReward gives 5.
                     MyDataController.inst.ChangeLove(1);
                     UI_Currency.instance.visible = true;
-                    RemoveUI();
+                    this.RemoveUI();
                     soundController.instance.PlayingSound("Click");
                 });
                 m_Win.GetChild("SixTimesButton").onClick.Add(() =>
@@ -160,7 +160,7 @@ namespace Reward
         }
         public void ADSixTimeReward()
         {
-            RemoveUI();
+            this.RemoveUI();
             soundController.instance.PlayingSound("Click");
             MyDataController.inst.ChangeLove(5);
             UI_Currency.instance.SetLove();
