@@ -30,6 +30,8 @@ namespace Game.Tests
             MyDataController.inst = null;
             Console.SetOut(TextWriter.Synchronized(printed));
             Player = Player.Start(afterAwake);
+            // The starts run in the first frame.
+            Player.Loop.Invoke(() => { });
         }
 
         /// <summary>

@@ -19,7 +19,7 @@ namespace Game.Tests
             using (GameRun game = new GameRun())
             {
                 path = game.SavePath;
-                Assert.True(game.Shown(Cur) && game.Shown(Menu) && game.Shown("m_UI_SplashForm"));
+                Assert.True(game.Shown(Cur) && game.Shown(MenuForm) && game.Shown("m_UI_SplashForm"));
                 Assert.True(game.Hidden(Cur));
                 Assert.Contains("[audio] play BGM (loop)", game.Printed);
                 Assert.Equal(88888888, (int)game.Save["Love"]);
@@ -48,10 +48,10 @@ namespace Game.Tests
             using (GameRun game = new GameRun())
             {
                 game.Do("wait 3.2");
-                Assert.Equal(1, game.Ctrl(Menu + "/Main", "EverydayRewardCom"));
+                Assert.Equal(1, game.Ctrl(MenuForm + "/Main", "EverydayRewardCom"));
                 Assert.Equal(1, (int)game.Save["IsFirstLogIn"]);
                 game.Do("wait 2");
-                Assert.Equal(0, game.Ctrl(Menu + "/Main", "EverydayRewardCom"));
+                Assert.Equal(0, game.Ctrl(MenuForm + "/Main", "EverydayRewardCom"));
             }
             using (GameRun game = GameRun.OnSave(s =>
             {
@@ -63,7 +63,7 @@ namespace Game.Tests
                 Assert.Equal(88888890, (int)game.Save["Love"]);
                 Assert.Equal(88888890, (int)game.Save["Diamond"]);
                 Assert.Equal("88888890", game.Text(Cur + "/Love"));
-                Assert.Equal(1, game.Ctrl(Menu + "/Main", "EverydayRewardCom"));
+                Assert.Equal(1, game.Ctrl(MenuForm + "/Main", "EverydayRewardCom"));
             }
         }
 
@@ -111,12 +111,12 @@ namespace Game.Tests
         {
             using (GameRun game = new GameRun())
             {
-                game.Do("click " + Menu + "/Main/BtnStartGame");
-                Assert.Equal(3, game.Ctrl(Menu, "MenuCtrl"));
+                game.Do("click " + MenuForm + "/Main/BtnStartGame");
+                Assert.Equal(3, game.Ctrl(MenuForm, "MenuCtrl"));
                 Assert.False(game.Hidden(Cur));
-                Assert.Equal("1", game.Text(Menu + "/LevelSelect/PageNum"));
-                game.Do("click " + Menu + "/LevelSelect/BtnBack");
-                Assert.Equal(0, game.Ctrl(Menu, "MenuCtrl"));
+                Assert.Equal("1", game.Text(MenuForm + "/LevelSelect/PageNum"));
+                game.Do("click " + MenuForm + "/LevelSelect/BtnBack");
+                Assert.Equal(0, game.Ctrl(MenuForm, "MenuCtrl"));
                 Assert.True(game.Hidden(Cur));
                 Assert.Contains("[ads] interstitial", game.Printed);
                 string[][] pages =
@@ -128,13 +128,13 @@ namespace Game.Tests
                 };
                 foreach (string[] page in pages)
                 {
-                    game.Do("click " + Menu + "/Main/" + page[0]);
-                    Assert.Equal(int.Parse(page[1]), game.Ctrl(Menu, "MenuCtrl"));
+                    game.Do("click " + MenuForm + "/Main/" + page[0]);
+                    Assert.Equal(int.Parse(page[1]), game.Ctrl(MenuForm, "MenuCtrl"));
                     if (page[2].Length > 0)
                     {
-                        game.Do("click " + Menu + "/" + page[2]);
+                        game.Do("click " + MenuForm + "/" + page[2]);
                     }
-                    Assert.Equal(0, game.Ctrl(Menu, "MenuCtrl"));
+                    Assert.Equal(0, game.Ctrl(MenuForm, "MenuCtrl"));
                 }
             }
         }
@@ -144,17 +144,17 @@ namespace Game.Tests
         {
             using (GameRun game = new GameRun())
             {
-                game.Do("click " + Menu + "/Main/BtnSetting", "click " + Menu + "/Setting/BtnBGMSwitch");
+                game.Do("click " + MenuForm + "/Main/BtnSetting", "click " + MenuForm + "/Setting/BtnBGMSwitch");
                 Assert.Contains("[audio] stop BGM", game.Printed);
-                Assert.Contains(" selected", game.State(Menu + "/Setting/BtnBGMSwitch"));
-                game.Do("click " + Menu + "/Setting/BtnBGMSwitch");
+                Assert.Contains(" selected", game.State(MenuForm + "/Setting/BtnBGMSwitch"));
+                game.Do("click " + MenuForm + "/Setting/BtnBGMSwitch");
                 Assert.Equal(2, game.Count("[audio] play BGM (loop)"));
 
-                game.Do("click " + Menu + "/Setting/BtnSoundSwitch");
+                game.Do("click " + MenuForm + "/Setting/BtnSoundSwitch");
                 int clicks = game.Count("[audio] play Click");
-                game.Do("click " + Menu + "/Setting/BtnClose", "click " + Menu + "/Main/BtnSetting");
+                game.Do("click " + MenuForm + "/Setting/BtnClose", "click " + MenuForm + "/Main/BtnSetting");
                 Assert.Equal(clicks, game.Count("[audio] play Click"));
-                game.Do("click " + Menu + "/Setting/BtnSoundSwitch", "click " + Menu + "/Setting/BtnClose");
+                game.Do("click " + MenuForm + "/Setting/BtnSoundSwitch", "click " + MenuForm + "/Setting/BtnClose");
                 Assert.Equal(clicks + 1, game.Count("[audio] play Click"));
             }
         }
@@ -164,24 +164,24 @@ namespace Game.Tests
         {
             using (GameRun game = GameRun.OnSave(s => s["LevelTotalPass"] = 1, levels => levels[0].IsWin = true))
             {
-                string list = Menu + "/Achievement/AList";
-                game.Do("click " + Menu + "/Main/BtnAchievement");
-                Assert.Equal(2, game.Ctrl(Menu, "MenuCtrl"));
-                Assert.Equal("1", game.Text(Menu + "/Achievement/AchievementCount"));
+                string list = MenuForm + "/Achievement/AList";
+                game.Do("click " + MenuForm + "/Main/BtnAchievement");
+                Assert.Equal(2, game.Ctrl(MenuForm, "MenuCtrl"));
+                Assert.Equal("1", game.Text(MenuForm + "/Achievement/AchievementCount"));
                 Assert.Contains("url=ui://Chapter01/level1", game.State(list + "/#0/A1"));
                 Assert.Contains("url=ui://Chapter01/level20", game.State(list + "/#2/A4"));
                 Assert.True(game.Hidden(list + "/#2/K5") && game.Hidden(list + "/#2/Lock8"));
                 Assert.True(game.Hidden(list + "/#0/Lock1"));
                 Assert.False(game.Hidden(list + "/#0/Lock2"));
 
-                Assert.True(game.Hidden(Menu + "/Achievement/PageLeft"));
-                game.Do("click " + Menu + "/Achievement/PageRight");
+                Assert.True(game.Hidden(MenuForm + "/Achievement/PageLeft"));
+                game.Do("click " + MenuForm + "/Achievement/PageRight");
                 Assert.Contains("page=1", game.State(list));
-                Assert.False(game.Hidden(Menu + "/Achievement/PageLeft"));
-                game.Do("click " + Menu + "/Achievement/PageRight");
+                Assert.False(game.Hidden(MenuForm + "/Achievement/PageLeft"));
+                game.Do("click " + MenuForm + "/Achievement/PageRight");
                 Assert.Contains("page=2", game.State(list));
-                Assert.True(game.Hidden(Menu + "/Achievement/PageRight"));
-                game.Do("click " + Menu + "/Achievement/PageLeft");
+                Assert.True(game.Hidden(MenuForm + "/Achievement/PageRight"));
+                game.Do("click " + MenuForm + "/Achievement/PageLeft");
                 Assert.Contains("page=1", game.State(list));
             }
         }
@@ -191,12 +191,12 @@ namespace Game.Tests
         {
             using (GameRun game = new GameRun())
             {
-                game.Do("click " + Menu + "/Main/BtnShop");
+                game.Do("click " + MenuForm + "/Main/BtnShop");
                 string save = File.ReadAllText(game.SavePath);
-                game.Do("click " + Menu + "/Shop/ADRemoveButton");
+                game.Do("click " + MenuForm + "/Shop/ADRemoveButton");
                 Assert.Contains("[store] remove ads: not paid", game.Printed);
                 Assert.Equal(save, File.ReadAllText(game.SavePath));
-                Assert.Equal(4, game.Ctrl(Menu, "MenuCtrl"));
+                Assert.Equal(4, game.Ctrl(MenuForm, "MenuCtrl"));
             }
         }
 
@@ -205,15 +205,17 @@ namespace Game.Tests
         {
             using (GameRun game = new GameRun())
             {
-                game.Do("click " + Menu + "/Main/BtnStartGame");
-                Assert.Equal(4, game.Do("show " + Menu + "/LevelSelect/LevelSelectPageList").Split('\n').Length - 1 - 20);
+                game.Do("click " + MenuForm + "/Main/BtnStartGame");
+                string pages = MenuForm + "/LevelSelect/LevelSelectPageList/#";
+                Assert.StartsWith("#3 UI_LevelSelectPage2", game.State(pages + 3));
+                Assert.StartsWith("no such object", game.State(pages + 4));
                 Assert.Equal(2, game.Ctrl(LevelButton(0), "StatusCom"));
                 Assert.Equal(0, game.Ctrl(LevelButton(1), "StatusCom"));
                 Assert.False(game.Hidden(LevelButton(1) + "/Lock"));
-                Assert.True(game.Hidden(Menu + "/LevelSelect/PageLeft"));
-                game.Do("click " + Menu + "/LevelSelect/PageRight");
-                Assert.Equal("2", game.Text(Menu + "/LevelSelect/PageNum"));
-                Assert.False(game.Hidden(Menu + "/LevelSelect/PageLeft"));
+                Assert.True(game.Hidden(MenuForm + "/LevelSelect/PageLeft"));
+                game.Do("click " + MenuForm + "/LevelSelect/PageRight");
+                Assert.Equal("2", game.Text(MenuForm + "/LevelSelect/PageNum"));
+                Assert.False(game.Hidden(MenuForm + "/LevelSelect/PageLeft"));
 
                 game.Do("click " + LevelButton(0));
                 Assert.Contains(" selected", game.State(LevelButton(0)));
@@ -231,7 +233,7 @@ namespace Game.Tests
         {
             using (GameRun game = new GameRun())
             {
-                game.Do("click " + Menu + "/Main/BtnStartGame", "click " + LevelButton(4) + "/AdvanceButton");
+                game.Do("click " + MenuForm + "/Main/BtnStartGame", "click " + LevelButton(4) + "/AdvanceButton");
                 Assert.Contains("[ads] full-screen video watched", game.Printed);
                 Assert.False(game.Level(4).LevelLock);
                 Assert.Equal(4, (int)game.Save["NowLevel"]);
@@ -409,7 +411,7 @@ namespace Game.Tests
         {
             using (GameRun game = OpenLevels(2, 1, love: 0, diamond: 1))
             {
-                game.Do("click " + Menu + "/Main/BtnStartGame", "click " + Cur + "/Plus");
+                game.Do("click " + MenuForm + "/Main/BtnStartGame", "click " + Cur + "/Plus");
                 Assert.Equal(1, game.Ctrl(Cur, "LovePlusCom"));
                 game.Do("click " + Cur + "/LovePlus/WatchADButton");
                 Assert.Equal(0, game.Ctrl(Cur, "LovePlusCom"));

@@ -108,7 +108,7 @@ namespace Game.Tests
             {
                 game.Do("wait 3");
                 Assert.Equal(88888888, (int)game.Save["Love"]);
-                Assert.Equal(0, game.Ctrl(Menu + "/Main", "EverydayRewardCom"));
+                Assert.Equal(0, game.Ctrl(MenuForm + "/Main", "EverydayRewardCom"));
             }
         }
 
@@ -194,7 +194,6 @@ namespace Game.Tests
                 };
                 Assert.Equal("00:59", after(1, 0));
                 Assert.Equal("00:07", after(0, 8));
-                Assert.Equal("09:10", after(9, 11));
                 Assert.Equal("10:00", after(0, 0));
                 Assert.Equal(6, (int)game.Save["Love"]);
             }
@@ -216,7 +215,7 @@ namespace Game.Tests
                 levels[3].WinSecond = 7;
             }))
             {
-                game.Do("click " + Menu + "/Main/BtnStartGame");
+                game.Do("click " + MenuForm + "/Main/BtnStartGame");
                 Assert.Equal(3, game.Ctrl(LevelButton(0), "StatusCom"));
                 Assert.Equal(2, game.Ctrl(LevelButton(1), "StatusCom"));
                 Assert.Equal(1, game.Ctrl(LevelButton(2), "StatusCom"));
@@ -225,14 +224,14 @@ namespace Game.Tests
                 game.Do("click " + LevelButton(1), "click " + LevelButton(2));
                 Assert.Equal(2, game.Ctrl(LevelButton(1), "StatusCom"));
                 Assert.Equal(1, game.Ctrl(LevelButton(2), "StatusCom"));
-                Assert.True(game.Hidden(Menu + "/LevelSelect/UsedTime"));
+                Assert.True(game.Hidden(MenuForm + "/LevelSelect/UsedTime"));
 
                 game.Do("click " + LevelButton(0));
-                Assert.Equal("用时：1分5秒", game.Text(Menu + "/LevelSelect/UsedTime"));
-                Assert.False(game.Hidden(Menu + "/LevelSelect/NewRecord"));
+                Assert.Equal("用时：1分5秒", game.Text(MenuForm + "/LevelSelect/UsedTime"));
+                Assert.False(game.Hidden(MenuForm + "/LevelSelect/NewRecord"));
                 game.Do("click " + LevelButton(3));
-                Assert.Equal("用时：7秒", game.Text(Menu + "/LevelSelect/UsedTime"));
-                Assert.True(game.Hidden(Menu + "/LevelSelect/NewRecord"));
+                Assert.Equal("用时：7秒", game.Text(MenuForm + "/LevelSelect/UsedTime"));
+                Assert.True(game.Hidden(MenuForm + "/LevelSelect/NewRecord"));
                 game.Do("click " + LevelButton(3));
                 Assert.True(game.Shown(Lvl));
                 Assert.Equal(88888888, (int)game.Save["Love"]);

@@ -12,7 +12,7 @@ namespace Game.Tests
     /// </summary>
     public static class Steps
     {
-        public const string Menu = "m_UI_MenuForm";
+        public const string MenuForm = "m_UI_MenuForm";
         public const string Cur = "m_UI_Currency";
         public const string Lvl = "m_UI_MainForm";
         public const string Rew = "m_UI_RewardForm";
@@ -27,7 +27,7 @@ namespace Game.Tests
         {
             int page = i / 10 * 2 + (i % 10 >= 6 ? 1 : 0);
             int index = i % 10 >= 6 ? i % 10 - 6 : i % 10;
-            return Menu + "/LevelSelect/LevelSelectPageList/#" + page + "/#" + index;
+            return MenuForm + "/LevelSelect/LevelSelectPageList/#" + page + "/#" + index;
         }
 
         public static int Ctrl(this GameRun game, string path, string controller)
@@ -51,7 +51,7 @@ namespace Game.Tests
 
         public static bool Shown(this GameRun game, string name)
         {
-            return Regex.IsMatch(game.Do("show"), "^" + name + " ", RegexOptions.Multiline);
+            return Regex.IsMatch(game.Do("show"), "^  " + name + " ", RegexOptions.Multiline);
         }
 
         public static int Count(this GameRun game, string printed)
@@ -64,7 +64,7 @@ namespace Game.Tests
         /// </summary>
         public static void EnterLevel(this GameRun game, int i)
         {
-            game.Do("click " + Menu + "/Main/BtnStartGame", "click " + LevelButton(i), "click " + LevelButton(i));
+            game.Do("click " + MenuForm + "/Main/BtnStartGame", "click " + LevelButton(i), "click " + LevelButton(i));
             Assert.True(game.Shown(Lvl));
         }
 
