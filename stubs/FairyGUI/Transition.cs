@@ -13,8 +13,6 @@ namespace FairyGUI
         /// </summary>
         public float duration { get; }
 
-        internal bool playing;
-
         internal Transition(string name, float duration)
         {
             this.name = name;
@@ -33,17 +31,14 @@ namespace FairyGUI
         {
             if (duration <= 0)
             {
-                playing = false;
                 if (onComplete != null)
                 {
                     onComplete();
                 }
                 return;
             }
-            playing = true;
             Timers.inst.Add(duration, 1, _ =>
             {
-                playing = false;
                 if (onComplete != null)
                 {
                     onComplete();

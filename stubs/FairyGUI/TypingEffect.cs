@@ -36,7 +36,9 @@ namespace FairyGUI
         /// </summary>
         public IEnumerator Print(float interval)
         {
-            while (started && shown < fullText.Length)
+            // The real effect only hides and shows glyphs; once the field holds another text (a new
+            // effect's), this one stops rather than write over it.
+            while (started && shown < fullText.Length && textField.text == fullText.Substring(0, shown))
             {
                 shown++;
                 textField.text = fullText.Substring(0, shown);

@@ -101,14 +101,11 @@ namespace UnityEngine
         }
 
         /// <summary>
-        /// Writes the whole object through a temporary file, so a crash leaves the old file or the new one.
+        /// Writes the whole object.
         /// </summary>
         private static void Save()
         {
-            Directory.CreateDirectory(Path.GetDirectoryName(path));
-            string temp = path + ".tmp";
-            File.WriteAllText(temp, store.ToString(Formatting.Indented));
-            File.Move(temp, path, true);
+            File.WriteAllText(path, store.ToString(Formatting.Indented));
         }
     }
 }
