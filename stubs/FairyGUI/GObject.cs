@@ -25,8 +25,6 @@ namespace FairyGUI
 
         public GComponent parent { get; internal set; }
 
-        public bool isDisposed { get; private set; }
-
         public Vector3 position
         {
             get { return new Vector3(x, y, z); }
@@ -125,7 +123,6 @@ namespace FairyGUI
             {
                 parent.RemoveChild(this);
             }
-            isDisposed = true;
         }
 
         private Vector2 OffsetFromRoot()

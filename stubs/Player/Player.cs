@@ -74,34 +74,26 @@ namespace ConsolePlayer
             {
                 return "no such object: " + path;
             }
+            if ((words[0] == "click" || words[0] == "tap" || words[0] == "scroll") && Hidden(target))
+            {
+                return path + " is hidden: it can't be " + (words[0] == "scroll" ? "scrolled" : "clicked");
+            }
             switch (words[0])
             {
                 case "show":
                     StringBuilder dump = new StringBuilder();
                     Dump(target, path.Length > 0 ? path.Substring(path.LastIndexOf('/') + 1) : "GRoot", "", dump);
                     return dump.ToString().TrimEnd('\n');
-                case "click":
-                case "tap":
-                case "scroll":
-                    if (Hidden(target))
-                    {
-                        return path + " is hidden: it can't be " + (words[0] == "scroll" ? "scrolled" : "clicked");
-                    }
-                    if (words[0] == "scroll" && words.Length == 3 && target is GList list)
-                    {
-                        list.scrollPane.SetCurrentPageX(int.Parse(words[2]), true);
-                        return "";
-                    }
-                    if (words[0] == "tap" && words.Length == 4)
-                    {
-                        Stage.inst.touchPosition = target.LocalToGlobal(new Vector2(
-                            float.Parse(words[2], CultureInfo.InvariantCulture), float.Parse(words[3], CultureInfo.InvariantCulture)));
-                    }
-                    else if (words[0] != "click" || words.Length != 2)
-                    {
-                        break;
-                    }
+                case "click" when words.Length == 2:
                     Stage.FireClick(target);
+                    return "";
+                case "tap" when words.Length == 4:
+                    Stage.inst.touchPosition = target.LocalToGlobal(new Vector2(
+                        float.Parse(words[2], CultureInfo.InvariantCulture), float.Parse(words[3], CultureInfo.InvariantCulture)));
+                    Stage.FireClick(target);
+                    return "";
+                case "scroll" when words.Length == 3 && target is GList list:
+                    list.scrollPane.SetCurrentPageX(int.Parse(words[2]), true);
                     return "";
             }
             return "unknown command: " + string.Join(" ", words)

@@ -33,7 +33,7 @@ namespace UnityEngine
         {
             lock (gate)
             {
-                return Store().ContainsKey(key);
+                return store.ContainsKey(key);
             }
         }
 
@@ -41,7 +41,7 @@ namespace UnityEngine
         {
             lock (gate)
             {
-                Store().RemoveAll();
+                store.RemoveAll();
                 Save();
             }
         }
@@ -53,7 +53,7 @@ namespace UnityEngine
         {
             lock (gate)
             {
-                JToken token = Store()[key];
+                JToken token = store[key];
                 return token != null && token.Type == JTokenType.Integer ? (int)token : defaultValue;
             }
         }
@@ -62,7 +62,7 @@ namespace UnityEngine
         {
             lock (gate)
             {
-                Store()[key] = value;
+                store[key] = value;
                 Save();
             }
         }
@@ -74,7 +74,7 @@ namespace UnityEngine
         {
             lock (gate)
             {
-                JToken token = Store()[key];
+                JToken token = store[key];
                 return token != null && token.Type == JTokenType.String ? (string)token : defaultValue;
             }
         }
@@ -83,21 +83,9 @@ namespace UnityEngine
         {
             lock (gate)
             {
-                Store()[key] = value ?? "";
+                store[key] = value ?? "";
                 Save();
             }
-        }
-
-        /// <summary>
-        /// The keys, loaded on first use when no loop has loaded them yet.
-        /// </summary>
-        private static JObject Store()
-        {
-            if (store == null)
-            {
-                Load();
-            }
-            return store;
         }
 
         /// <summary>
