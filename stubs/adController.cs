@@ -1,6 +1,8 @@
 // Stand-in for the ad SDK and the app store, which can't run here: each call prints an [ads] or
-// [store] line. Videos count as watched and run their callback; the store answers unpaid.
+// [store] line. Videos count as watched and run their callback on a later frame, as the SDK's does
+// when the video closes; the store answers unpaid.
 using System;
+using System.Threading;
 
 public class adController
 {
@@ -27,21 +29,21 @@ public class adController
     }
 
     /// <summary>
-    /// A full-screen video; it counts as watched, then the callback runs.
+    /// A full-screen video; it counts as watched, then the callback runs on a later frame.
     /// </summary>
     public void request_quanping(Action callback)
     {
         Console.WriteLine("[ads] full-screen video watched");
-        callback();
+        SynchronizationContext.Current.Post(_ => callback(), null);
     }
 
     /// <summary>
-    /// A rewarded video; it counts as watched, then the reward callback runs.
+    /// A rewarded video; it counts as watched, then the reward callback runs on a later frame.
     /// </summary>
     public void request_jili(Action callback, string eventName)
     {
         Console.WriteLine("[ads] rewarded video watched: " + eventName);
-        callback();
+        SynchronizationContext.Current.Post(_ => callback(), null);
     }
 
     /// <summary>

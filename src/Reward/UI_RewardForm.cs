@@ -132,6 +132,7 @@ namespace Reward
                 {
                     // The plain win gives 1 heart. The ad path in ADSixTimeReward gives 5.
                     MyDataController.inst.ChangeLove(1);
+                    UI_Currency.instance.SetLove();
                     UI_Currency.instance.visible = true;
                     this.RemoveUI();
                     soundController.instance.PlayingSound("Click");

@@ -112,6 +112,11 @@ namespace FairyGUI
                     GObject child = CreateChild(item);
                     AddChild(child);
                     child.name = (string)item.Attribute("name") ?? "";
+                    child.visible = (string)item.Attribute("visible") != "false";
+                    if (child is GProgressBar bar && item.Element("ProgressBar") != null)
+                    {
+                        bar.value = (double)item.Element("ProgressBar").Attribute("value");
+                    }
                     float[] xy = ParsePair((string)item.Attribute("xy"));
                     if (xy != null)
                     {

@@ -233,9 +233,11 @@ namespace Game.Tests
         {
             using (GameRun game = new GameRun())
             {
-                game.Do("click " + MenuForm + "/Main/BtnStartGame", "click " + LevelButton(4) + "/AdvanceButton");
+                game.Do("click " + MenuForm + "/Main/BtnStartGame", "click " + LevelButton(4) + "/AdvanceButton", "wait 0.5");
                 Assert.Contains("[ads] full-screen video watched", game.Printed);
                 Assert.False(game.Level(4).LevelLock);
+                Assert.Equal(2, game.Ctrl(LevelButton(4), "StatusCom"));
+                Assert.DoesNotContain(" selected", game.State(LevelButton(4)));
                 Assert.Equal(4, (int)game.Save["NowLevel"]);
                 Assert.True(game.Hidden(LevelButton(4) + "/Lock"));
                 Assert.Equal(1, game.Ctrl(LevelButton(0), "StatusCom"));
@@ -324,7 +326,7 @@ namespace Game.Tests
                 Assert.Equal(1, game.Ctrl(Lvl, "AnswerCom"));
                 Assert.Equal(Levels[1].gamedata[0].Answer, game.Text(Lvl + "/Answer/AnswerText"));
                 Assert.Equal(0, game.Ctrl(Lvl + "/Answer", "AnswerCtr"));
-                game.Do("click " + Lvl + "/Answer/WatchADButton");
+                game.Do("click " + Lvl + "/Answer/WatchADButton", "wait 0.5");
                 Assert.Equal(1, game.Ctrl(Lvl + "/Answer", "AnswerCtr"));
                 Assert.True(game.Level(1).AnswerLooked[0]);
                 game.Do("click " + Lvl + "/Answer/CloseButton");
@@ -392,8 +394,12 @@ namespace Game.Tests
                 Assert.True(game.Shown(Rew));
                 Assert.True(game.Hidden(Cur));
                 Assert.Equal(Levels[2].End, game.Ctrl(Rew, "RewardOrPunishment"));
-                string button = Rew + (Levels[2].End == 1 ? "/Punishment1" : "/Reward1") + "/RewardButton";
-                for (int i = 0; i < 20; i++)
+                string part = Rew + (Levels[2].End == 1 ? "/Punishment1" : "/Reward1");
+                string button = part + "/RewardButton";
+                Assert.Contains("value=100", game.State(part + "/n1"));
+                game.Do("click " + button);
+                Assert.Contains("value=95", game.State(part + "/n1"));
+                for (int i = 1; i < 20; i++)
                 {
                     game.Do("click " + button);
                 }
@@ -401,6 +407,7 @@ namespace Game.Tests
                 int love = (int)game.Save["Love"];
                 game.Do("click " + Rew + "/Win/NormalButton");
                 Assert.Equal(love + 1, (int)game.Save["Love"]);
+                Assert.Equal((love + 1).ToString(), game.Text(Cur + "/Love"));
                 Assert.False(game.Shown(Rew));
                 Assert.False(game.Hidden(Cur));
             }
@@ -413,7 +420,7 @@ namespace Game.Tests
             {
                 game.Do("click " + MenuForm + "/Main/BtnStartGame", "click " + Cur + "/Plus");
                 Assert.Equal(1, game.Ctrl(Cur, "LovePlusCom"));
-                game.Do("click " + Cur + "/LovePlus/WatchADButton");
+                game.Do("click " + Cur + "/LovePlus/WatchADButton", "wait 0.5");
                 Assert.Equal(0, game.Ctrl(Cur, "LovePlusCom"));
                 Assert.Equal("5", game.Text(Cur + "/Love"));
                 Assert.Contains("[umeng] huoquaixinanniu", game.Printed);
@@ -429,7 +436,7 @@ namespace Game.Tests
                 game.OnLoop(() => MyDataController.inst.setLove(0));
                 game.Do("click " + LevelButton(1), "click " + LevelButton(1));
                 Assert.Equal(1, game.Ctrl(Cur, "NoLoveCom"));
-                game.Do("click " + Cur + "/NoLove/GetSixLoveButton");
+                game.Do("click " + Cur + "/NoLove/GetSixLoveButton", "wait 0.5");
                 Assert.Equal(0, game.Ctrl(Cur, "NoLoveCom"));
                 Assert.Equal(6, (int)game.Save["Love"]);
             }

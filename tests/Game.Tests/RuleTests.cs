@@ -216,6 +216,7 @@ namespace Game.Tests
             }))
             {
                 game.Do("click " + MenuForm + "/Main/BtnStartGame");
+                Assert.True(game.Hidden(MenuForm + "/LevelSelect/UsedTime") && game.Hidden(MenuForm + "/LevelSelect/NewRecord"));
                 Assert.Equal(3, game.Ctrl(LevelButton(0), "StatusCom"));
                 Assert.Equal(2, game.Ctrl(LevelButton(1), "StatusCom"));
                 Assert.Equal(1, game.Ctrl(LevelButton(2), "StatusCom"));
@@ -257,7 +258,7 @@ namespace Game.Tests
                 Assert.Equal(1, game.Ctrl(Rew, "LoseCom"));
                 Assert.Equal(4, game.Ctrl(Rew + "/Punishment1", "Countdown1"));
 
-                game.Do("click " + Rew + "/Lose/AgainButton");
+                game.Do("click " + Rew + "/Lose/AgainButton", "wait 0.5");
                 Assert.Contains("[umeng] zailaiyici", game.Printed);
                 game.Do("click " + Rew + "/Lose/GiveUpReward");
                 Assert.True(game.Shown(Rew));
@@ -268,7 +269,7 @@ namespace Game.Tests
                     game.Do("click " + Rew + "/Punishment1/RewardButton");
                 }
                 int love = (int)game.Save["Love"];
-                game.Do("click " + Rew + "/Win/SixTimesButton");
+                game.Do("click " + Rew + "/Win/SixTimesButton", "wait 0.5");
                 Assert.Equal(love + 5, (int)game.Save["Love"]);
                 Assert.False(game.Shown(Rew));
             }
