@@ -22,14 +22,19 @@ namespace Menu
 			UIObjectFactory.SetPackageItemExtension("ui://jt62ppsc9wgp2g", typeof(UI_BtnLevel1));
 			UIObjectFactory.SetPackageItemExtension("ui://jt62ppsccgwn1k", typeof(UI_LevelSelect));
 			UIObjectFactory.SetPackageItemExtension("ui://jt62ppsccgwn22", typeof(UI_BtnBack));
+			UIObjectFactory.SetPackageItemExtension("ui://jt62ppsccl4cm4q", typeof(UI_Daily));
 			UIObjectFactory.SetPackageItemExtension("ui://jt62ppscd6c66x", typeof(UI_ItemGroup));
 			UIObjectFactory.SetPackageItemExtension("ui://jt62ppscgl5p7j", typeof(UI_ShopButton));
 			UIObjectFactory.SetPackageItemExtension("ui://jt62ppscgl5p7k", typeof(UI_ADRemoveButton));
 			UIObjectFactory.SetPackageItemExtension("ui://jt62ppscgl5p7l", typeof(UI_Shop));
 			UIObjectFactory.SetPackageItemExtension("ui://jt62ppschjqh3k", typeof(UI_LevelSelectPage2));
+			UIObjectFactory.SetPackageItemExtension("ui://jt62ppscj6117w", typeof(UI_AchievementButton));
+			UIObjectFactory.SetPackageItemExtension("ui://jt62ppscj6117x", typeof(UI_AchievementCom));
+			UIObjectFactory.SetPackageItemExtension("ui://jt62ppscj611m4f", typeof(UI_AchievementDetail));
 			UIObjectFactory.SetPackageItemExtension("ui://jt62ppscjd3l23", typeof(UI_LevelSelectPage1));
 			UIObjectFactory.SetPackageItemExtension("ui://jt62ppscktnw7n", typeof(UI_AchievementPart));
 			UIObjectFactory.SetPackageItemExtension("ui://jt62ppscmfbj1j", typeof(UI_SplashForm));
+			UIObjectFactory.SetPackageItemExtension("ui://jt62ppscmlmtm4k", typeof(UI_GiftButton));
 			UIObjectFactory.SetPackageItemExtension("ui://jt62ppscno2r12", typeof(UI_Setting));
 			UIObjectFactory.SetPackageItemExtension("ui://jt62ppscno2r13", typeof(UI_BtnClose));
 			// The Menu UI_Achievement is a different class from the LeveMain one, and its URL has

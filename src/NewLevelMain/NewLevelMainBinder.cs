@@ -44,6 +44,7 @@ namespace NewLevelMain
             UIObjectFactory.SetPackageItemExtension("ui://ik71r4odfqtbm45", typeof(UI_Tip));
             UIObjectFactory.SetPackageItemExtension("ui://ik71r4odmhivm3o", typeof(UI_AgainButton));
             UIObjectFactory.SetPackageItemExtension("ui://ik71r4odmhivm3p", typeof(UI_GiveUpRewardButton));
+            UIObjectFactory.SetPackageItemExtension("ui://ik71r4odmlmtm4f", typeof(UI_4399AnswerButton));
             UIObjectFactory.SetPackageItemExtension("ui://ik71r4odo7qyai", typeof(UI_NormalButton));
             UIObjectFactory.SetPackageItemExtension("ui://ik71r4odo7qym2h", typeof(UI_LevelText));
             UIObjectFactory.SetPackageItemExtension("ui://ik71r4odo7qym2i", typeof(UI_Win));

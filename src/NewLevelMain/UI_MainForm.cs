@@ -354,10 +354,11 @@ namespace NewLevelMain
                     m_Main.m_teachlevelone.selectedIndex = 0;
                 }
                 // Notice moves on before it is saved and before ShowNotice, which reads
-                // gamedata[Notice - 1] for the clue just solved.
+                // gamedata[Notice - 1] for the clue just solved. The save stops at the last clue,
+                // so a level left on its final notice resumes there.
                 Notice += 1;
 
-                MyDataController.inst.SetUserLevelOneData_LevelNoticeNum(UI_MenuForm.levelNum, Notice);
+                MyDataController.inst.SetUserLevelOneData_LevelNoticeNum(UI_MenuForm.levelNum, Math.Min(Notice, thisLevelData.NoticeNum - 1));
                 // Stores in-progress timing after each solved clue. UnlockNextLevel uses it to
                 // build the total time.
                 MyDataController.inst.SetUserLevelOneData_TemporarilyTime(UI_MenuForm.levelNum);

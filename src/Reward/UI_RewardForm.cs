@@ -38,7 +38,7 @@ namespace Reward
             m_RewardOrPunishment.selectedIndex = UI_MainForm.End;
 
             // Both tap handlers share one progress counter. Taps still count after the lose panel
-            // shows, because nothing here removes these handlers.
+            // shows, because nothing here removes these handlers, but they no longer win.
             m_Reward1.m_RewardButton.onClick.Add(() =>
             {
                 RewardAni();
@@ -119,12 +119,12 @@ namespace Reward
             }
         }
         /// <summary>
-        /// Called after every tap. Every tap at or below zero adds another listener to both win
-        /// buttons, so a button could then grant its reward more than once.
+        /// Called after every tap. The round is won once, by the tap that takes progress to zero
+        /// before the lose panel shows, so each win button holds one listener.
         /// </summary>
         public void IsComplete()
         {
-            if (progress <= 0)
+            if (progress <= 0 && !IsWin && m_LoseCom.selectedIndex == 0)
             {
                 m_WinCom.selectedIndex = 1;
                 IsWin = true;

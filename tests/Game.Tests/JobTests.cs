@@ -274,6 +274,13 @@ namespace Game.Tests
                 game.Do("click " + Lvl + "/Main/Back");
                 Assert.False(game.Shown(Lvl));
                 Assert.Equal(1, game.Level(1).LevelNoticeNum);
+
+                // Left on the last clue's notice, the level resumes at that clue.
+                game.EnterLevel(1);
+                game.TapSpot(1, 1);
+                game.Do("click " + Lvl + "/Main/Submit", "click " + Lvl + "/Main/Back");
+                game.EnterLevel(1);
+                Assert.Equal(1, game.Level(1).LevelNoticeNum);
             }
         }
 
@@ -404,6 +411,7 @@ namespace Game.Tests
                     game.Do("click " + button);
                 }
                 Assert.Equal(1, game.Ctrl(Rew, "WinCom"));
+                game.Do("click " + button);
                 int love = (int)game.Save["Love"];
                 game.Do("click " + Rew + "/Win/NormalButton");
                 Assert.Equal(love + 1, (int)game.Save["Love"]);

@@ -257,6 +257,8 @@ namespace Game.Tests
                 game.Do("wait 9.8");
                 Assert.Equal(1, game.Ctrl(Rew, "LoseCom"));
                 Assert.Equal(4, game.Ctrl(Rew + "/Punishment1", "Countdown1"));
+                game.Do("click " + Rew + "/Punishment1/RewardButton");
+                Assert.Equal(0, game.Ctrl(Rew, "WinCom"));
 
                 game.Do("click " + Rew + "/Lose/AgainButton", "wait 0.5");
                 Assert.Contains("[umeng] zailaiyici", game.Printed);
