@@ -9,7 +9,7 @@ public class Init : MonoBehaviour
 {
     private void Awake()
     {
-        // Components added here start before this one, so MyDataController.Bulid runs first.
+        // Components added here start before this one, so MyDataController.Build runs first.
         gameObject.AddComponent<MyDataController>();
         gameObject.AddComponent<soundController>();
     }

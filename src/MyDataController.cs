@@ -30,13 +30,13 @@ public class MyDataController : MonoBehaviour
 
     void Start()
     {
-        // isReset wipes every PlayerPrefs key and forces Bulid to reseed the defaults.
+        // isReset wipes every PlayerPrefs key and forces Build to reseed the defaults.
         if (isReset == true ) 
         {
             PlayerPrefs.DeleteAll();
             Prefs.InitState =false ;
         }
-         Bulid();
+         Build();
     }
 
     void Update()
@@ -44,7 +44,7 @@ public class MyDataController : MonoBehaviour
     }
 
     // 建立数据表
-    public void Bulid()
+    public void Build()
     {
         // Seeds the defaults when the key is absent or the flag is false, so a cleared store is
         // rebuilt at startup.

@@ -163,14 +163,14 @@ namespace Menu
 					levelNum++;
 					if (levelNum <= 20)
 					{
-						GGroup aL = component.GetChild("Lock" + j).asGroup;
+						GGroup lockGroup = component.GetChild("Lock" + j).asGroup;
 						if (MyDataController.inst.GetUserLevelData().useroneleveldata[levelNum - 1].IsWin)
 						{
-							aL.visible = false;
+							lockGroup.visible = false;
 						}
 						else
 						{
-							aL.visible = true;
+							lockGroup.visible = true;
 						}
 
 					}
@@ -217,7 +217,7 @@ namespace Menu
 			CreateListGComponent();
 			ReplaceLevelSelect();
 			LevelSelect();
-			MusicControler();
+			MusicController();
 			PageNum();
 			PageTurning();
 			LeftRightButtonVis();
@@ -708,7 +708,7 @@ namespace Menu
 		/// <summary>
 		/// The local flags mirror the sound controller state; the toggles flip both together.
 		/// </summary>
-		public void MusicControler()
+		public void MusicController()
 		{
 			m_Setting.m_BtnBGMSwitch.onClick.Add(()=>
 			{

@@ -247,11 +247,11 @@ namespace NewLevelMain
             }
         }
         //添加"0":
-        public void AddZeroSetText(bool MinuteOrSecond, int num)
+        public void AddZeroSetText(bool isSecond, int num)
         {
             // true formats seconds, false formats minutes; values under 10 get a leading zero, so
             // 7 shows as "07".
-            if (MinuteOrSecond == true)
+            if (isSecond == true)
             {
                 //second
                 if (num < 10)

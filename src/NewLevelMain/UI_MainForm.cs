@@ -294,7 +294,7 @@ namespace NewLevelMain
         /// 判断玩家现在是否在游戏流程中
         /// </summary>
         /// <returns></returns>
-        public bool IsGameing()
+        public bool IsGaming()
         {
             //玩家不在游戏中
             if (m_WinCom.selectedIndex == 1 || m_LoseCom.selectedIndex == 1||
@@ -342,7 +342,7 @@ namespace NewLevelMain
 
         /// <summary>
         /// 判断玩家匹配位置是否正确
-        /// <param name="minuslove">与关卡是否已通关关联，已通关不减体力</param>
+        /// <param name="minusLove">与关卡是否已通关关联，已通关不减体力</param>
         /// </summary>
         public void LevelDecision(int minusLove)
         {
@@ -449,14 +449,14 @@ namespace NewLevelMain
                         rewardForm.name = "m_UI_RewardForm";
                         rewardForm.Init();
                         rewardForm.ShowUI();
-                        this.CanelTE();
+                        this.CancelTE();
                         this.RemoveUI();
                         soundController.instance.PlayingSound("Click");
                         adController.instance.remove_banner();
                     });
                     m_Win.m_NextLevelButton.onClick.Add(() =>
                     {
-                        this.CanelTE();
+                        this.CancelTE();
                         this.RemoveUI();
                         soundController.instance.PlayingSound("Click");
                         adController.instance.remove_banner();
@@ -595,7 +595,7 @@ namespace NewLevelMain
         /// <summary>
         /// 开关逐字显示
         /// </summary>
-        public void CanelTE()
+        public void CancelTE()
         {
             this.typingEffect.Cancel();
         }
