@@ -134,8 +134,7 @@ public class MyDataController : MonoBehaviour
     {
         // Seconds since 2019-01-01 08:00 local time, stored as an int. Both sides of
         // getTimeInterval use the same origin, so the interval comes out in seconds.
-        int cha = (int)(DateTime.Now - new DateTime(2019, 1, 1, 8, 0, 0)).TotalSeconds;
-        Prefs.LastTime = cha;
+        Prefs.LastTime = (int)(DateTime.Now - new DateTime(2019, 1, 1, 8, 0, 0)).TotalSeconds;
     }
     /// <summary>
     /// 用来获得当前时间（与setLastTime方法一起用的）
@@ -162,11 +161,9 @@ public class MyDataController : MonoBehaviour
     /// </summary>
     public UserLevelData GetUserLevelData()
     {
-        UserLevelData userLevelData;
         // Every level setter below does a full read, change and write of this JSON. An
         // out-of-range num throws before anything is saved.
-        userLevelData = JsonConvert.DeserializeObject<UserLevelData>(Prefs.UserLevelData);
-        return userLevelData;
+        return JsonConvert.DeserializeObject<UserLevelData>(Prefs.UserLevelData);
     }
     public void SetUserLevelData(UserLevelData data)
     {
@@ -188,9 +185,7 @@ public class MyDataController : MonoBehaviour
 
     public DateTime GetLastDayInGame()
     {
-        DateTime lastDayInGame;
-        lastDayInGame = JsonConvert.DeserializeObject<DateTime>(Prefs.LastDayInGame);
-        return lastDayInGame;
+        return JsonConvert.DeserializeObject<DateTime>(Prefs.LastDayInGame);
     }
     public void SetLastDayInGame(DateTime data)
     {
@@ -252,10 +247,9 @@ public class MyDataController : MonoBehaviour
     public void SetUserLevelOneData_WinTime(int num)
     {
         UserLevelData userLevelData = GetUserLevelData();
-        int time;
         // Elapsed seconds since EnterGameTime, plus time carried over from unfinished play. For
         // example, 150 + 40 = 190 gives 3 minutes and 10 seconds.
-        time = (int)(DateTime.Now - new DateTime(2019, 1, 1, 8, 0, 0)).TotalSeconds- userLevelData.useroneleveldata[num].EnterGameTime ;
+        int time = (int)(DateTime.Now - new DateTime(2019, 1, 1, 8, 0, 0)).TotalSeconds- userLevelData.useroneleveldata[num].EnterGameTime ;
         time = time + userLevelData.useroneleveldata[num].NoCompleteGameTime;
         userLevelData.useroneleveldata[num].WinMinute = time / 60;
         userLevelData.useroneleveldata[num].WinSecond = time % 60;

@@ -1,6 +1,5 @@
 namespace Menu
 {
-	using System;
 	using System.Collections.Generic;
 	using UnityEngine;
 	using FairyGUI;
@@ -345,10 +344,10 @@ namespace Menu
 			if (MyDataController.inst.GetIsFirstLogIn() == 0)
 			{
 				m_Main.m_EverydayRewardCom.selectedIndex = 1;
-				m_Main.m_EverydyRewardAni.Play(new PlayCompleteCallback(() =>
+				m_Main.m_EverydyRewardAni.Play(() =>
 				{
 					m_Main.m_EverydayRewardCom.selectedIndex = 0;
-				}));
+				});
 				MyDataController.inst.SetIsFirstLogIn(1);
 			}
 			// Requires the stored key so a first-ever session gets no daily grant.
@@ -360,10 +359,10 @@ namespace Menu
 				NewLevelMain.UI_Currency.instance.SetLove();
 				NewLevelMain.UI_Currency.instance.SetDiamond();
 				m_Main.m_EverydayRewardCom.selectedIndex = 1;
-				m_Main.m_EverydyRewardAni.Play(new PlayCompleteCallback(() =>
+				m_Main.m_EverydyRewardAni.Play(() =>
 				{
 					m_Main.m_EverydayRewardCom.selectedIndex = 0;
-				}));
+				});
 			}
 			MyDataController.inst.SetLastDayInGame(System.DateTime.Today);
 		}
@@ -406,7 +405,7 @@ namespace Menu
 					btnLevel.GetChild("AdvanceButton").onClick.Add(() =>
 					 {
                          InadvanceNum = thislevelNum;
-                         adController.instance.request_quanping(new Action(adInadvance));
+                         adController.instance.request_quanping(adInadvance);
                          ETModel.umengController.instance.UmengEvent("tqkq" + thislevelNum);
                      });
 				}

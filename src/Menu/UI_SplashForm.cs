@@ -43,11 +43,11 @@ namespace Menu
 		public async void Init()
 		{
 			await Task.Delay(2000);
-			m_SplashTrans.Play(new PlayCompleteCallback(delegate ()
+			m_SplashTrans.Play(() =>
 			{
 				this.RemoveUI();
                 UI_MenuForm.inst.EverydayReward();
-			}));
+			});
 		}
 	}
 }

@@ -256,8 +256,7 @@ namespace NewLevelMain
                 //second
                 if (num < 10)
                 {
-                    string NumberToString = "0" + num.ToString();
-                    m_Second.text = NumberToString;
+                    m_Second.text = "0" + num.ToString();
                 }
                 else
                 {
@@ -271,8 +270,7 @@ namespace NewLevelMain
                 //minute
                 if (num < 10)
                 {
-                    string NumberToString = "0" + num.ToString();
-                    m_Minute.text = NumberToString;
+                    m_Minute.text = "0" + num.ToString();
                 }
                 else
                 {

@@ -156,10 +156,10 @@ namespace NewLevelMain
             thisLevelData = levelData.dataArray[UI_MenuForm.levelNum];
 
 
-            LevelLoader = m_Main.m_Level.m_LevelLoader.asLoader;
-            CircleCom = m_Main.m_Level.m_Circle.asCom;
-            CorrectArea = m_Main.m_Level.m_CorrectArea.asLoader;
-            LevelText = m_Main.m_LevelText.m_Text.asTextField;
+            LevelLoader = m_Main.m_Level.m_LevelLoader;
+            CircleCom = m_Main.m_Level.m_Circle;
+            CorrectArea = m_Main.m_Level.m_CorrectArea;
+            LevelText = m_Main.m_LevelText.m_Text;
             // End is static and ends up as the Win screen's reward/punishment controller index, so
             // only indices that controller defines are valid.
             End = thisLevelData.End;
@@ -169,7 +169,7 @@ namespace NewLevelMain
             Notice = MyDataController.inst.GetUserLevelData().useroneleveldata[UI_MenuForm.levelNum].LevelNoticeNum;
 
             //导入背景图
-            this.LevelLoader.url = string.Format("ui://Chapter01/level{0}", (UI_MenuForm.levelNum + 1).ToString());
+            this.LevelLoader.url = string.Format("ui://Chapter01/level{0}", UI_MenuForm.levelNum + 1);
 
             SetCorrectAreaPosition(this.thisLevelData.gamedata[Notice]);
 
@@ -479,8 +479,7 @@ namespace NewLevelMain
         public void Lose()
         {
             // The analytics event name is the prefix plus the zero-based level number.
-            string lose = "sbrs" + UI_MenuForm.levelNum;
-            umengController.instance.UmengEvent(lose);
+            umengController.instance.UmengEvent("sbrs" + UI_MenuForm.levelNum);
             // Set is used because Lose runs on every miss. Add would pile up handlers.
             m_Lose.m_AnswerButton.onClick.Set(()=> 
             {
@@ -555,8 +554,7 @@ namespace NewLevelMain
                     MyDataController.inst.SetUserLevelOneData_LookedAnswer(UI_MenuForm.levelNum, i);
                     MyDataController.inst.SetUserLevelOneData_LookedTip(UI_MenuForm.levelNum, i);
                 }
-                string win = "tgrs" + UI_MenuForm.levelNum;
-                umengController.instance.UmengEvent(win);
+                umengController.instance.UmengEvent("tgrs" + UI_MenuForm.levelNum);
             }
 
             MyDataController.inst.SetUserLevelOneData_IsWin(UI_MenuForm.levelNum, true);
@@ -651,8 +649,7 @@ namespace NewLevelMain
                     UI_Currency.instance.SetLove();
                     m_Prompt.m_TipCtr.selectedIndex = 1;
                     MyDataController.inst.SetUserLevelOneData_LookedTip(thisLevelData.Level - 1, this.Notice);
-                    String LoveTip = "aixitishi";
-                    umengController.instance.UmengEvent(LoveTip);
+                    umengController.instance.UmengEvent("aixitishi");
                 }
                 else
                 {
@@ -670,8 +667,7 @@ namespace NewLevelMain
                     UI_Currency.instance.SetDiamond();
                     m_Prompt.m_TipCtr.selectedIndex = 1;
                     MyDataController.inst.SetUserLevelOneData_LookedTip(thisLevelData.Level - 1, this.Notice);
-                    String DiamondTip = "zshitishi";
-                    umengController.instance.UmengEvent(DiamondTip);
+                    umengController.instance.UmengEvent("zshitishi");
                 }
                 else
                 {
@@ -702,8 +698,7 @@ namespace NewLevelMain
                     UI_Currency.instance.SetDiamond();
                     m_Answer.m_AnswerCtr.selectedIndex = 1;
                     MyDataController.inst.SetUserLevelOneData_LookedAnswer(thisLevelData.Level - 1, this.Notice);
-                    String DiamondAnswer = "zshidedaan";
-                    umengController.instance.UmengEvent(DiamondAnswer);
+                    umengController.instance.UmengEvent("zshidedaan");
                 }
                 else
                 {
@@ -722,8 +717,7 @@ namespace NewLevelMain
             m_Answer.m_AnswerCtr.selectedIndex = 1;
             MyDataController.inst.SetUserLevelOneData_LookedAnswer(thisLevelData.Level - 1, Notice);
             soundController.instance.PlayingSound("Click");
-            String adAnswer = "shipdedaan";
-            umengController.instance.UmengEvent(adAnswer);
+            umengController.instance.UmengEvent("shipdedaan");
         }
         #endregion
 
