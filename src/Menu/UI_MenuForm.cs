@@ -528,9 +528,9 @@ namespace Menu
 			{
 				GComponent page = (GComponent)item;
 
-				foreach (GObject item1 in page.GetChildren())
+				foreach (GObject child in page.GetChildren())
 				{
-					GButton btn = item1.asButton;
+					GButton btn = child.asButton;
 					if (btn != null)
 					{
 						btn.changeStateOnClick = false;
